@@ -18,7 +18,7 @@ namespace Il2CppInterop.Common
         private const string Assembly = "System.Security.Cryptography.Cng.dll";
         private const string EccPrivate = "ECCPRIVATEBLOB";
         private const string EccPublic = "ECCPUBLICBLOB";
-        private const uint EcdsaPublicP256Magic = 0x31534345;
+        private const uint EcsMagic = 0x534345;
         private static readonly ECCurve[] Curves = { ECCurve.NamedCurves.nistP256, ECCurve.NamedCurves.nistP384, ECCurve.NamedCurves.nistP521 };
         private static readonly int[] KeyLengths = { 32, 48, 66 };
 
@@ -110,10 +110,10 @@ namespace Il2CppInterop.Common
             if (format == IntPtr.Zero) throw new ArgumentNullException("format");
             if (blob.Length < 8) throw new CryptographicException("The key blob is too short.");
             var isPrivate = Il2CppHost.State<string>(format) == EccPrivate;
-            // The magics are "ECS" and a digit that runs public then private for P-256, P-384 and P-521.
+            // An ECDSA magic is "ECS" and a digit from 1 to 6: public then private for P-256, P-384 and P-521.
             var magic = BinaryPrimitives.ReadUInt32LittleEndian(blob);
-            var index = (int)(magic >> 24) - (int)(EcdsaPublicP256Magic >> 24);
-            if ((magic & 0xFFFFFF) != (EcdsaPublicP256Magic & 0xFFFFFF) || index < 0 || index >= 2 * Curves.Length) throw new CryptographicException("The key blob's magic is not an ECDSA magic.");
+            var index = (int)(magic >> 24) - '1';
+            if ((magic & 0xFFFFFF) != EcsMagic || index < 0 || index >= 2 * Curves.Length) throw new CryptographicException("The key blob's magic is not an ECDSA magic.");
             if ((index % 2 == 1) != isPrivate) throw new CryptographicException("The key blob does not match its format.");
             var length = KeyLengths[index / 2];
             if (BinaryPrimitives.ReadInt32LittleEndian(blob.AsSpan(4)) != length || blob.Length != 8 + length * (isPrivate ? 3 : 2))
