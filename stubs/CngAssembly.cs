@@ -63,7 +63,7 @@ namespace Il2CppInterop.Common
                 return Il2CppHost.Box(Il2CppHost.BooleanClass, valid);
             });
 
-            var marker = Il2CppHost.Define(Assembly, "FxResources.System.Security.Cryptography.Cng", "SR");
+            Il2CppHost.Define(Assembly, "FxResources.System.Security.Cryptography.Cng", "SR");
             var sr = Il2CppHost.Define(Assembly, "System", "SR");
             sr.Field("s_resourceManager");
             sr.Field("<ResourceType>k__BackingField");

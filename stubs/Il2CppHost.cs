@@ -80,39 +80,30 @@ namespace Il2CppInterop.Common
 
         public static IntPtr NewString(string value)
         {
-            if (value == null) return IntPtr.Zero;
-            var obj = NewArray(StringClass, value.Length, sizeof(char));
-            value.AsSpan().CopyTo(new Span<char>((void*)Elements(obj), value.Length));
-            return obj;
+            return value == null ? IntPtr.Zero : NewArray<char>(StringClass, value);
         }
 
         public static string ReadString(IntPtr obj)
         {
-            return obj == IntPtr.Zero ? null : new string((char*)Elements(obj), 0, Length(obj));
+            return obj == IntPtr.Zero ? null : new string(ReadArray<char>(obj));
         }
 
-        public static IntPtr NewArray(NativeClass klass, int length, int elementSize)
+        public static IntPtr NewArray<T>(NativeClass klass, ReadOnlySpan<T> values) where T : unmanaged
         {
-            var obj = New(klass, null, 8 + length * elementSize);
-            *(long*)Data(obj) = length;
+            var obj = New(klass, null, 8 + values.Length * sizeof(T));
+            *(long*)Data(obj) = values.Length;
+            values.CopyTo(new Span<T>((void*)(Data(obj) + 8), values.Length));
             return obj;
         }
 
-        public static int Length(IntPtr array) => (int)*(long*)Data(array);
-
-        public static IntPtr Elements(IntPtr array) => Data(array) + 8;
-
-        public static IntPtr NewBytes(byte[] bytes)
+        public static ReadOnlySpan<T> ReadArray<T>(IntPtr array) where T : unmanaged
         {
-            var obj = NewArray(ArrayClass, bytes.Length, 1);
-            bytes.CopyTo(new Span<byte>((void*)Elements(obj), bytes.Length));
-            return obj;
+            return new ReadOnlySpan<T>((void*)(Data(array) + 8), (int)*(long*)Data(array));
         }
 
-        public static byte[] ReadBytes(IntPtr obj)
-        {
-            return obj == IntPtr.Zero ? null : new Span<byte>((void*)Elements(obj), Length(obj)).ToArray();
-        }
+        public static IntPtr NewBytes(byte[] bytes) => NewArray<byte>(ArrayClass, bytes);
+
+        public static byte[] ReadBytes(IntPtr obj) => obj == IntPtr.Zero ? null : ReadArray<byte>(obj).ToArray();
 
         public static IntPtr Invoke(IntPtr method, IntPtr instance, void** args, ref IntPtr exc)
         {

@@ -95,20 +95,19 @@ namespace Il2CppInterop.Runtime.InteropTypes
 
 namespace Il2CppInterop.Runtime.InteropTypes.Arrays
 {
-    public sealed unsafe class Il2CppStructArray<T> : Il2CppObjectBase where T : unmanaged
+    public sealed class Il2CppStructArray<T> : Il2CppObjectBase where T : unmanaged
     {
         public Il2CppStructArray(IntPtr pointer) : base(pointer)
         {
         }
 
-        public Il2CppStructArray(T[] values) : base(Il2CppHost.NewArray(Il2CppHost.ArrayClass, values.Length, sizeof(T)))
+        public Il2CppStructArray(T[] values) : base(Il2CppHost.NewArray<T>(Il2CppHost.ArrayClass, values))
         {
-            values.CopyTo(new Span<T>((void*)Il2CppHost.Elements(Pointer), values.Length));
         }
 
         public static implicit operator Il2CppStructArray<T>(T[] values) => values == null ? null : new Il2CppStructArray<T>(values);
 
-        public T[] ToArray() => new Span<T>((void*)Il2CppHost.Elements(Pointer), Il2CppHost.Length(Pointer)).ToArray();
+        public T[] ToArray() => Il2CppHost.ReadArray<T>(Pointer).ToArray();
     }
 }
 
