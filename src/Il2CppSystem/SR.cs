@@ -63,7 +63,7 @@ namespace Il2CppSystem
             {
                 // Receives any exception object the native call throws. RaiseExceptionIfNecessary
                 // turns a non-zero value into a managed exception before the result is used.
-                var __0 = (IntPtr)0;
+                var __0 = IntPtr.Zero;
                 // IntPtr.Zero is passed as the instance because the method is static, and the
                 // argument array is null because the getter takes no parameters.
                 var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.SR.NativeMethodInfoPtr_get_ResourceManager_Private_Static_get_ResourceManager_0, IntPtr.Zero, null, ref __0);
@@ -85,7 +85,7 @@ namespace Il2CppSystem
         [CachedScanResults(RefRangeStart = 2199185, RefRangeEnd = 2199186, XrefRangeStart = 2199164, XrefRangeEnd = 2199185, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public static unsafe string GetResourceString(string resourceKey, string defaultString)
         {
-            var __0 = (IntPtr)0;
+            var __0 = IntPtr.Zero;
             // A two-slot argument buffer on the stack, filled in the native parameter order: the
             // key first, then the default. Both managed strings are first converted to native
             // strings.
@@ -111,7 +111,7 @@ namespace Il2CppSystem
             [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199186, XrefRangeEnd = 2199190, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
             get
             {
-                var __0 = (IntPtr)0;
+                var __0 = IntPtr.Zero;
                 var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.SR.NativeMethodInfoPtr_get_ResourceType_Internal_Static_get_Type_0, IntPtr.Zero, null, ref __0);
                 Il2CppException.RaiseExceptionIfNecessary(__0);
                 return __result == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(__result);
@@ -132,7 +132,7 @@ namespace Il2CppSystem
             [CachedScanResults(RefRangeStart = 2199206, RefRangeEnd = 2199216, XrefRangeStart = 2199190, XrefRangeEnd = 2199206, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
             get
             {
-                var __0 = (IntPtr)0;
+                var __0 = IntPtr.Zero;
                 var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.SR.NativeMethodInfoPtr_get_PlatformNotSupported_CryptographyCng_Internal_Static_get_String_0, IntPtr.Zero, null, ref __0);
                 Il2CppException.RaiseExceptionIfNecessary(__0);
                 return IL2CPP.Il2CppStringToManaged(__result);

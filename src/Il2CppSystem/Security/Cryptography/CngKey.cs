@@ -36,7 +36,7 @@ namespace Il2CppSystem.Security.Cryptography
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199216, XrefRangeEnd = 2199224, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public static unsafe Il2CppSystem.Security.Cryptography.CngKey Import(Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStructArray<byte> keyBlob, Il2CppSystem.Security.Cryptography.CngKeyBlobFormat format)
         {
-            var __0 = (IntPtr)0;
+            var __0 = IntPtr.Zero;
             // Both arguments are reference types, so their native object pointers go into the
             // buffer directly, blob first and then format. A null argument becomes a zero pointer,
             // and the native method decides what happens.

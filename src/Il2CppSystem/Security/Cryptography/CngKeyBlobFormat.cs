@@ -47,7 +47,7 @@ namespace Il2CppSystem.Security.Cryptography
             {
                 // Holds any exception raised by the native getter, so it can be rethrown before
                 // the result is used.
-                var __0 = (IntPtr)0;
+                var __0 = IntPtr.Zero;
                 var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.Security.Cryptography.CngKeyBlobFormat.NativeMethodInfoPtr_get_EccPrivateBlob_Public_Static_get_CngKeyBlobFormat_0, IntPtr.Zero, null, ref __0);
                 Il2CppException.RaiseExceptionIfNecessary(__0);
                 // The result is null only if the native getter returns a null pointer. Each read
@@ -69,7 +69,7 @@ namespace Il2CppSystem.Security.Cryptography
             [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199232, XrefRangeEnd = 2199240, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
             get
             {
-                var __0 = (IntPtr)0;
+                var __0 = IntPtr.Zero;
                 var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.Security.Cryptography.CngKeyBlobFormat.NativeMethodInfoPtr_get_EccPublicBlob_Public_Static_get_CngKeyBlobFormat_0, IntPtr.Zero, null, ref __0);
                 Il2CppException.RaiseExceptionIfNecessary(__0);
                 // Same null handling as EccPrivateBlob: a zero pointer yields null, anything else

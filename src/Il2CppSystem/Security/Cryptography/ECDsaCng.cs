@@ -50,7 +50,7 @@ namespace Il2CppSystem.Security.Cryptography
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199240, XrefRangeEnd = 2199248, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public unsafe ECDsaCng(Il2CppSystem.Security.Cryptography.CngKey key) : this(IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<Il2CppSystem.Security.Cryptography.ECDsaCng>.NativeClassPtr))
         {
-            var __0 = (IntPtr)0;
+            var __0 = IntPtr.Zero;
             var __1 = stackalloc IntPtr[1];
             *__1 = IL2CPP.Il2CppObjectBaseToPtr(key);
             var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.Security.Cryptography.ECDsaCng.NativeMethodInfoPtr__ctor_Public_Void_CngKey_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__1, ref __0);
@@ -71,7 +71,7 @@ namespace Il2CppSystem.Security.Cryptography
             [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199248, XrefRangeEnd = 2199256, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
             get
             {
-                var __0 = (IntPtr)0;
+                var __0 = IntPtr.Zero;
                 var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.Security.Cryptography.ECDsaCng.NativeMethodInfoPtr_get_KeySize_Public_Virtual_get_Int32_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref __0);
                 Il2CppException.RaiseExceptionIfNecessary(__0);
                 // il2cpp_runtime_invoke returns value-type results boxed, so the int is read out
@@ -86,7 +86,7 @@ namespace Il2CppSystem.Security.Cryptography
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199272, XrefRangeEnd = 2199280, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public override unsafe void ImportParameters(Il2CppSystem.Security.Cryptography.ECParameters parameters)
         {
-            var __0 = (IntPtr)0;
+            var __0 = IntPtr.Zero;
             var __1 = stackalloc IntPtr[1];
             *__1 = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(parameters));
             var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.Security.Cryptography.ECDsaCng.NativeMethodInfoPtr_ImportParameters_Public_Virtual_Void_ECParameters_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__1, ref __0);
@@ -99,7 +99,7 @@ namespace Il2CppSystem.Security.Cryptography
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199280, XrefRangeEnd = 2199288, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public override unsafe Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStructArray<byte> SignHash(Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStructArray<byte> hash)
         {
-            var __0 = (IntPtr)0;
+            var __0 = IntPtr.Zero;
             var __1 = stackalloc IntPtr[1];
             *__1 = IL2CPP.Il2CppObjectBaseToPtr(hash);
             var __result = IL2CPP.il2cpp_runtime_invoke(Il2CppSystem.Security.Cryptography.ECDsaCng.NativeMethodInfoPtr_SignHash_Public_Virtual_Il2CppStructArray_1_Byte_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__1, ref __0);
@@ -115,7 +115,7 @@ namespace Il2CppSystem.Security.Cryptography
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 2199288, XrefRangeEnd = 2199296, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public override unsafe bool VerifyHash(Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStructArray<byte> hash, Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStructArray<byte> signature)
         {
-            var __0 = (IntPtr)0;
+            var __0 = IntPtr.Zero;
             // Arguments must follow the native parameter order: the hash first, then the
             // signature. Swapping them changes what is verified.
             var __1 = stackalloc IntPtr[2];
